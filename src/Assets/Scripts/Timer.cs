@@ -1,0 +1,44 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+public class Timer : MonoBehaviour
+{
+
+	public Text timer;
+	public float seconds = 20;
+	private float time;
+
+	public GameObject OhNo;
+
+
+	void Start ()
+	{
+		Time.timeScale = 1;
+	}
+
+	void Update ()
+	{
+
+		if (seconds > 0) {
+			time = Time.time;
+			seconds -= Time.deltaTime;
+			Debug.Log(((int)seconds));
+			timer.text = ((int)seconds) + " s";
+
+		}
+		else
+    {
+			OhNo.SetActive(true);
+			Time.timeScale = 0;
+    }
+
+
+
+	}
+
+  public void RestartGame()
+	{
+		SceneManager.LoadScene ("game", LoadSceneMode.Single);
+	}
+}
