@@ -7,7 +7,6 @@ public class Timer : MonoBehaviour
 
 	public Text timer;
 	public float seconds = 20;
-	private float time;
 
 	public GameObject OhNo;
 
@@ -21,7 +20,6 @@ public class Timer : MonoBehaviour
 	{
 
 		if (seconds > 0) {
-			time = Time.time;
 			seconds -= Time.deltaTime;
 			Debug.Log(((int)seconds));
 			timer.text = ((int)seconds) + " s";
